@@ -1,0 +1,178 @@
+namespace HID_DIAG {
+    partial class Main {
+        /// <summary>
+        /// Wymagana zmienna projektanta.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// Wyczyść wszystkie używane zasoby.
+        /// </summary>
+        /// <param name="disposing">prawda, jeżeli zarządzane zasoby powinny zostać zlikwidowane; Fałsz w przeciwnym wypadku.</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.Windows.Forms.Timer timerFirstConnect;
+        private System.Windows.Forms.Timer timerEvents;
+        private System.IO.Ports.SerialPort serialPort1;
+        private System.DirectoryServices.DirectoryEntry directoryEntry1;
+        private Be.Windows.Forms.HexBox hexBox1;
+        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.ProgressBar progressBar1;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.ToolStripMenuItem pomocToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem diagnostyczneToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hexToTxtToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem jumpToBootloaderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem updateFullAutoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem informacjeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aktualizacjeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem testToolStripMenuItem;
+        private System.Windows.Forms.Timer timer_timeout;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton toolStripButton_saveFile;
+        private System.Windows.Forms.ToolStripButton toolStripButton_openFile;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripButton toolStripButton_memoryRead;
+        private System.Windows.Forms.ToolStripButton toolStripButton_memoryWrite;
+        private System.Windows.Forms.ToolStripButton toolStripButton_memoryErase;
+        private System.Windows.Forms.ToolStripButton toolStripButton_memoryCheckErase;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton toolStripButton_swapBytes;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_EEPROM;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FRAM;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FLASH;
+        private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButton_vpp;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_VppOff;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Vpp1v8;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Vpp2v5;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Vpp3v3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Vpp5v;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_24series;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_2401;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_2402;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_2404;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_2408;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_2416;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_2432;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_2464;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem__24128;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_24256;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_24512;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_241024;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_241025;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem__241026;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25series;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25010;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25020;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25040;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25080;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25160;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25320;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25640;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25128;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25256;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_25512;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_251024;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_93series;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9346;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9346A;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9346B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9346C;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_93S46;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9356;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9356A;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9356B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9356C;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_93S56;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9366;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9366A;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9366B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9366C;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_93S66;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9376;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9376A;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9376B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9376C;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9386;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9386A;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9386B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_9386C;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM24series;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM24CL04;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM24CL16;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM24CL32;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM24CL64;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM24CL256;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM24V01;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM24V02;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM24V05;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25series;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25L04;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25L16;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25L64;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25L256;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25L512;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25V01;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25V02;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25V05;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25V10;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FM25V20;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VFseries;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF512;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF512A;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF512B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF010;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF010A;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF010B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF020;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF020A;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF020B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF040;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF040B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF080;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF080B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF016;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF016B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25VF032B;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25WFseries;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25WF512;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25WF010;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25WF020;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25WF040;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_SST25WF080;
+        private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButton_memoryChoose;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
+        private System.Windows.Forms.Timer timer_firstConnect;
+        private System.Windows.Forms.ToolStripMenuItem plikToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem otwórzToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zapiszToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zapiszJakoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem diagnosticMenuToolStripMenuItem;
+        private System.Windows.Forms.Timer timer_writeDataTimeout;
+        private System.Windows.Forms.ToolStripMenuItem ustawieniaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zapisPamięciToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem czyszczenieZapisWeryfikacjaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem czyszczenieZapisToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zapisWeryfikacjaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zapisToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem seriesToolStripMenuItem_GENFLASH25;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_GENFLASH25512;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_GENFLASH25010;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_GENFLASH25020;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_GENFLASH25040;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_GENFLASH25080;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_GENFLASH25016;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_GENFLASH25032;
+    }
+}
