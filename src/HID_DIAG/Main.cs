@@ -41,28 +41,11 @@ namespace HID_DIAG
         byte   _cmdMemType;
         byte   _cmdMemSymbol;
 
-        //obsługa napięć pojemnościowej przetwornicy Vpp i rodzaju szyny danych
-        enum VPP
-        {
-            /// <summary>
-            /// Values run 0 to 4 in ascending voltage order, with off as 0 and the default value of
-            /// a VPP field.
-            /// </summary>
-            off     = 0,
-            v1_8    = 1,
-            v2_5    = 2,
-            v3_3    = 3,
-            v5      = 4
-        };
-        enum BUS
-        {
-            eb8     = 0x08,    //  8-bitowa szyna danych
-            /// <summary>
-            /// The value is written in hex so it reads like the bus width; numerically it is 22,
-            /// not 16, so compare it only against BUS members.
-            /// </summary>
-            eb16    = 0x16     // 16-bitowa szyna danych
-        };
+        /// <summary>
+        /// Windows' WM_DEVICECHANGE message, which WndProc hands to the HID layer.
+        /// </summary>
+        const int WM_DEVICECHANGE = 0x0219;
+
         VPP _Vpp;
         BUS _Bus;
 

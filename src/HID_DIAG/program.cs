@@ -1102,7 +1102,7 @@ namespace HID_DIAG
                 if (_memoryProcessForm != null)
                 {
                     _memoryProcessForm._progressBarVisible = true;
-                    _memoryProcessForm._progressBarValue = (int)_memProgressWrite;
+                    _memoryProcessForm._progressBarValue = (byte)_memProgressWrite;
                 }
                 progressBar1.Enabled = true;
                 progressBar1.Value = (int)_memProgressWrite;
