@@ -151,7 +151,9 @@ namespace HID_DIAG
                     case 0x00:
                         extendedAddress = 0x00;
 
-                        tmpString += "10";
+                        // The length field counts the bytes this record really holds: 16, or
+                        // fewer in the last record.
+                        tmpString += Math.Min(16, byteList.Count - x).ToString("X2");
 
                         // address is 16-bit, so it wraps to 0 after 65536 bytes, which is exactly
                         // where the next type 04 record starts.
