@@ -1208,11 +1208,12 @@ namespace HID_DIAG
         /// </summary>
         private void ManageAbility()
         {
-            // The memory buttons need both a connected device and compatible firmware. A connected
-            // device with incompatible firmware gets only the update menu.
+            // The memory buttons need both a connected device and compatible firmware; the update
+            // menu needs only a connected device, so incompatible firmware gets only that menu.
             if (_deviceConnected && _firmwareCompatibility)
             {
                 TaskBarMemOperations(true);
+                aktualizacjeToolStripMenuItem.Enabled = true;
             }
             else if (_deviceConnected)
             {
