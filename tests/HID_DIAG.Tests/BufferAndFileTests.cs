@@ -120,6 +120,46 @@ namespace HID_DIAG.Tests
         }
 
         [Fact]
+        public void SwapWarnsAboveOneHundredTwentyEightKiBAndRefusesAboveOneMiB()
+        {
+            using (var program = new RunningProgram())
+            {
+                byte[] bytes = new byte[1024 * 1024 + 2];
+                bytes[0] = 7;
+                program.LoadBuffer(bytes);
+                program.Click("toolStripButton_swapBytes");
+                Assert.Equal(7, program.Buffer()[0]);
+
+                program.LoadBuffer(bytes.Take(128 * 1024 + 2).ToArray());
+                program.Click("toolStripButton_swapBytes");
+
+                Assert.Equal(new[] { "Zbyt duży bufor.", "Uwaga - operacja może chwilę potrwać dla tak dużego bufora." }, program.Dialogs);
+                Assert.Equal(7, program.Buffer()[1]);
+            }
+        }
+
+        [Fact]
+        public void BinThatCannotBeWrittenOpensReadOnlyWhenTheUserAgrees()
+        {
+            using (var program = new RunningProgram())
+            {
+                string path = program.TempFile(".bin");
+                File.WriteAllBytes(path, new byte[] { 9, 8, 7 });
+                using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+                {
+                    program.Answer(DialogResult.No);
+                    program.Ui(() => program.Form.OpenFile(path));
+                    Assert.Null(program.Buffer());
+
+                    program.Answer(DialogResult.Yes);
+                    program.Ui(() => program.Form.OpenFile(path));
+                    Assert.Equal(new byte[] { 9, 8, 7 }, program.Buffer());
+                }
+                Assert.Equal(2, program.Dialogs.Count(text => text == "Plik jest tylko do odczytu - czy chcesz otworzyć plik w trybie read-only?"));
+            }
+        }
+
+        [Fact]
         public void MissingFileAndEmptyBufferAreReported()
         {
             using (var program = new RunningProgram())

@@ -67,6 +67,22 @@ namespace HID_DIAG.Tests
         }
 
         [Fact]
+        public void BufferShorterThanTheChipIsPaddedWithFFAndVerifies()
+        {
+            using (var program = new RunningProgram().Connected())
+            {
+                program.Click("toolStripMenuItem_9356B");
+                program.LoadBuffer(Pattern(100, 9));
+
+                program.Click("toolStripButton_memoryWrite");
+
+                program.WaitForEnd(() => program.Status == "Weryfikacja OK");
+                Assert.Equal("Bufor wejściowy jest mniejszy niż pojemność pamięci - dopisano 0xFF", program.Dialogs.Single());
+                Assert.Equal(Pattern(100, 9).Concat(Enumerable.Repeat((byte)0xFF, 156)), program.ReadChip());
+            }
+        }
+
+        [Fact]
         public void EraseFillsTheChipAndTheBufferWithFF()
         {
             using (var program = new RunningProgram().Connected())
