@@ -38,7 +38,7 @@ namespace HID_DIAG.Tests
         }
 
         [Fact]
-        public void DiagnosticMenuShortcutShowsItAndUpdateStopsAtTheDfuLibraryCheck()
+        public void DiagnosticMenuShortcutShowsItAndUpdateNeedsTheDfuLibraries()
         {
             using (var program = new RunningProgram().Connected())
             {
@@ -51,6 +51,23 @@ namespace HID_DIAG.Tests
 
                 Assert.Equal("Brak bibliotek DFU potrzebnych do aktualizacji: STDFU.dll, STTubeDevice30.dll", program.Dialogs.Single());
                 Assert.True(program.Ui(() => program.Form.Enabled));
+
+                string[] libraries = { "STDFU.dll", "STTubeDevice30.dll" };
+                try
+                {
+                    foreach (string library in libraries)
+                        File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, library), new byte[0]);
+
+                    program.Click("updateFullAutoToolStripMenuItem");
+
+                    Assert.Equal("FirmwareUpgrade: Programator czeka w trybie bootloadera na firmware v1.2.1. | OK", program.Dialogs[1]);
+                    Assert.True(program.Ui(() => program.Form.Enabled));
+                }
+                finally
+                {
+                    foreach (string library in libraries)
+                        File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, library));
+                }
             }
         }
 
