@@ -69,7 +69,7 @@ namespace HID_DIAG
             {
                 return stream.Read(report, 0, Constants.MAX_PACKET_SIZE) > 0;
             }
-            catch (Exception ex) when (ex is IOException || ex is TimeoutException || ex is ObjectDisposedException)
+            catch (Exception ex) when (IsStreamFailure(ex))
             {
                 return false;
             }
@@ -85,7 +85,7 @@ namespace HID_DIAG
                 stream.Write(report, 0, Constants.MAX_PACKET_SIZE);
                 return true;
             }
-            catch (Exception ex) when (ex is IOException || ex is TimeoutException || ex is ObjectDisposedException)
+            catch (Exception ex) when (IsStreamFailure(ex))
             {
                 return false;
             }
@@ -108,7 +108,7 @@ namespace HID_DIAG
                 {
                 }
             }
-            catch (Exception ex) when (ex is IOException || ex is TimeoutException || ex is ObjectDisposedException)
+            catch (Exception ex) when (IsStreamFailure(ex))
             {
             }
             finally
@@ -123,6 +123,14 @@ namespace HID_DIAG
             _stream = null;
             if (stream != null)
                 stream.Close();
+        }
+
+        /// <summary>
+        /// What a read or write throws when the stream fails, times out or is closed.
+        /// </summary>
+        static bool IsStreamFailure(Exception ex)
+        {
+            return ex is IOException || ex is TimeoutException || ex is ObjectDisposedException;
         }
 
         /// <summary>
