@@ -68,11 +68,6 @@ namespace HID_DIAG.Tests
             return (T)typeof(Main).GetField(name, Members).GetValue(Form);
         }
 
-        public void SetField(string name, object value)
-        {
-            typeof(Main).GetField(name, Members).SetValue(Form, value);
-        }
-
         public ToolStripItem Item(string name)
         {
             return Field<ToolStripItem>(name);
