@@ -13,33 +13,54 @@ namespace HID_DIAG.Tests
 {
     /// <summary>
     /// HID_DIAG started as its user starts it (Program.Main on an STA thread) against the programmer
-    /// stand-in. Message boxes and dialogs are answered as they open, and their texts are kept.
+    /// stand-in. Message boxes and dialogs are answered as they open, on whichever thread they are
+    /// shown, and their texts are kept.
     /// </summary>
     sealed class RunningProgram : IDisposable
     {
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+        /// <summary>
+        /// The thread of a program that Dispose could not end, and what was open then.
+        /// </summary>
+        static Thread _unendedThread;
+        static string _unendedForms;
+
         readonly Thread _thread;
+        readonly Thread _watcher;
+        volatile bool _watching = true;
         readonly string _folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "HID_DIAG.Tests." + Guid.NewGuid().ToString("N"));
         readonly List<string> _dialogs = new List<string>();
         readonly Queue<DialogResult> _answers = new Queue<DialogResult>();
         readonly HashSet<Form> _answered = new HashSet<Form>();
-        System.Windows.Forms.Timer _dialogTimer;
+        /// <summary>
+        /// A hidden control on the program's thread, to reach that thread after Main is gone.
+        /// </summary>
+        Control _programControl;
 
         public Main Form { get; private set; }
 
         public RunningProgram()
         {
+            Assert.True(_unendedThread == null || !_unendedThread.IsAlive, "the program of an earlier test did not end; open: " + _unendedForms);
+            Main[] earlier = OpenForms().OfType<Main>().ToArray();
             _thread = new Thread(() => typeof(Main).Assembly.EntryPoint.Invoke(null, null));
             _thread.SetApartmentState(ApartmentState.STA);
             _thread.IsBackground = true;
             _thread.Start();
-            Assert.True(WaitFor(() => (Form = OpenForms().OfType<Main>().FirstOrDefault()) != null && Form.IsHandleCreated), "Main did not open");
-            Ui(() =>
+            _watcher = new Thread(AnswerDialogs) { IsBackground = true };
+            _watcher.Start();
+            // Mono marks the handle made before it records the thread that owns it, and until then
+            // Invoke runs on the calling thread.
+            bool opened = WaitFor(() => (Form = OpenForms().OfType<Main>().FirstOrDefault(f => !earlier.Contains(f))) != null && Form.IsHandleCreated && Form.InvokeRequired);
+            if (!opened)
+                Dispose();
+            Assert.True(opened, "Main did not open");
+            _programControl = Ui(() =>
             {
-                _dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
-                _dialogTimer.Tick += AnswerDialogs;
-                _dialogTimer.Start();
+                var control = new Control();
+                control.CreateControl();
+                return control;
             });
         }
 
@@ -164,42 +185,82 @@ namespace HID_DIAG.Tests
             return condition();
         }
 
+        /// <summary>
+        /// The open forms of every thread. Mono adds and removes them under a lock on this
+        /// collection, so a copy taken under the same lock is whole.
+        /// </summary>
         static Form[] OpenForms()
         {
-            try
-            {
-                return Application.OpenForms.Cast<Form>().ToArray();
-            }
-            catch (InvalidOperationException)
-            {
-                return new Form[0];
-            }
+            FormCollection forms = Application.OpenForms;
+            lock (forms)
+                return forms.Cast<Form>().ToArray();
         }
 
-        void AnswerDialogs(object sender, EventArgs e)
+        /// <summary>
+        /// Answers each modal form once, from a thread of its own, so that a message box shown by
+        /// a worker thread or inside another's modal loop is seen as well.
+        /// </summary>
+        void AnswerDialogs()
         {
-            foreach (Form dialog in OpenForms().Where(f => f.Modal && !_answered.Contains(f)))
+            while (_watching)
             {
-                FieldInfo messageText = dialog.GetType().GetField("msgbox_text", Members);
-                string text = messageText != null
-                    ? (string)messageText.GetValue(dialog)
-                    : dialog.GetType().Name + ": " + string.Join(" | ", dialog.Controls.Cast<Control>().Select(c => c.Text));
-                DialogResult answer;
-                lock (_dialogs)
+                foreach (Form dialog in OpenForms().Where(f => f.Modal && !f.IsDisposed && !_answered.Contains(f)))
                 {
-                    _dialogs.Add(text);
-                    answer = _answers.Count > 0 ? _answers.Dequeue() : DialogResult.OK;
+                    FieldInfo messageText = dialog.GetType().GetField("msgbox_text", Members);
+                    string text = messageText != null
+                        ? (string)messageText.GetValue(dialog)
+                        : dialog.GetType().Name + ": " + string.Join(" | ", dialog.Controls.Cast<Control>().Select(c => c.Text));
+                    DialogResult answer;
+                    lock (_dialogs)
+                    {
+                        _dialogs.Add(text);
+                        answer = _answers.Count > 0 ? _answers.Dequeue() : DialogResult.OK;
+                    }
+                    _answered.Add(dialog);
+                    try
+                    {
+                        dialog.BeginInvoke((Action)(() => dialog.DialogResult = answer));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // It closed in the meantime.
+                    }
                 }
-                _answered.Add(dialog);
-                dialog.BeginInvoke((Action)(() => dialog.DialogResult = answer));
+                Thread.Sleep(20);
             }
         }
 
+        /// <summary>
+        /// Ends the program: the progress window and Main are closed while the watcher answers what
+        /// is still open. Mono drops a Close that comes while a message box, shown on whichever
+        /// thread, keeps Main disabled, so it is sent again until the program's thread ends. A Main
+        /// closed inside another loop leaves the program's own loop running; that loop is ended.
+        /// </summary>
         public void Dispose()
         {
-            if (Form != null && !Form.IsDisposed)
-                Form.BeginInvoke((Action)(() => Form.Close()));
-            _thread.Join(10000);
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (_programControl != null && _thread.IsAlive && DateTime.Now < end)
+            {
+                _programControl.BeginInvoke((Action)(() =>
+                {
+                    if (Form.IsDisposed)
+                    {
+                        Application.ExitThread();
+                        return;
+                    }
+                    if (Progress != null)
+                        Progress.Close();
+                    Form.Close();
+                }));
+                _thread.Join(250);
+            }
+            if (_thread.IsAlive)
+            {
+                _unendedThread = _thread;
+                _unendedForms = string.Join(", ", OpenForms().Where(f => !f.IsDisposed).Select(f => f.GetType().Name + (f.Modal ? " (modal)" : "")));
+            }
+            _watching = false;
+            _watcher.Join();
             if (System.IO.Directory.Exists(_folder))
                 System.IO.Directory.Delete(_folder, true);
         }
