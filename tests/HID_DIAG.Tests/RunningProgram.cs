@@ -233,8 +233,9 @@ namespace HID_DIAG.Tests
         /// <summary>
         /// Ends the program: the progress window and Main are closed while the watcher answers what
         /// is still open. Mono drops a Close that comes while a message box, shown on whichever
-        /// thread, keeps Main disabled, so it is sent again until the program's thread ends. A Main
-        /// closed inside another loop leaves the program's own loop running; that loop is ended.
+        /// thread, keeps Main disabled, so it is sent again until the program's thread ends. When
+        /// Main is already disposed and the program's loop still runs (seen under load), that loop
+        /// is ended.
         /// </summary>
         public void Dispose()
         {
@@ -258,6 +259,15 @@ namespace HID_DIAG.Tests
             {
                 _unendedThread = _thread;
                 _unendedForms = string.Join(", ", OpenForms().Where(f => !f.IsDisposed).Select(f => f.GetType().Name + (f.Modal ? " (modal)" : "")));
+            }
+            else
+            {
+                // The fonts and drawings of the ended program are finalized now, while no window
+                // thread runs: libgdiplus and fontconfig are not safe against the finalizer
+                // freeing a font while another thread draws (a double free in GdipDeleteFont
+                // aborted a run).
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             }
             _watching = false;
             _watcher.Join();
