@@ -278,8 +278,9 @@ namespace HID_DIAG
             try
             {
                 // Saving in place applies pending edits through the provider to the file it was
-                // opened from.
+                // opened from. A .hex file is held in memory, so it is saved through Save As.
                 var dynfile = hexBox1.ByteProvider as Be.Windows.Forms.DynamicFileByteProvider;
+                if (dynfile == null) { zapiszJakoToolStripMenuItem_Click(this, EventArgs.Empty); return; }
                 dynfile.ApplyChanges();
                 // After an in-place save, the saved name is the same as the opened name.
                 _fileSavedName = _fileOpenedName;

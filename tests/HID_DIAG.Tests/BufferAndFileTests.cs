@@ -120,6 +120,31 @@ namespace HID_DIAG.Tests
         }
 
         [Fact]
+        public void EditsOfAnOpenedHexAreSavedAsOnClosing()
+        {
+            using (var program = new RunningProgram())
+            {
+                string path = program.TempFile(".hex");
+                File.WriteAllText(path, ":0400000001020304F2\r\n:00000001FF\r\n");
+                program.Ui(() => program.Field<OpenFileDialog>("openFileDialog1").FileName = path);
+                program.Call("openFileDialog1_FileOk", null, new System.ComponentModel.CancelEventArgs());
+                program.Ui(() => program.Field<Be.Windows.Forms.HexBox>("hexBox1").ByteProvider.WriteByte(1, 0xAA));
+                string savedAs = program.TempFile(".hex");
+                program.Ui(() => program.Field<SaveFileDialog>("saveFileDialog1").FileName = savedAs);
+
+                program.Answer(DialogResult.Yes);
+                program.Answer(DialogResult.None);
+                program.Form.BeginInvoke((System.Action)program.Form.Close);
+                program.Press("Save");
+
+                Assert.True(RunningProgram.WaitFor(() => program.Form.IsDisposed));
+                Assert.Equal("Zapisać bufor do pliku?", program.Dialogs[0]);
+                Assert.Equal(2, program.Dialogs.Length);
+                Assert.Contains(":0400000001AA03044A", File.ReadAllLines(savedAs));
+            }
+        }
+
+        [Fact]
         public void SwapWarnsAboveOneHundredTwentyEightKiBAndRefusesAboveOneMiB()
         {
             using (var program = new RunningProgram())

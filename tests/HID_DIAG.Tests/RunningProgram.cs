@@ -84,6 +84,18 @@ namespace HID_DIAG.Tests
             lock (_dialogs) _answers.Enqueue(answer);
         }
 
+        /// <summary>
+        /// Clicks the button with this text in the modal dialog that shows it, once it opens (a file
+        /// dialog saves only through its button; Answer(DialogResult.None) leaves it open for this).
+        /// </summary>
+        public void Press(string buttonText)
+        {
+            Button button = null;
+            Assert.True(WaitFor(() => (button = OpenForms().Where(f => f.Modal && !f.IsDisposed)
+                .SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == buttonText)) != null), buttonText);
+            button.BeginInvoke((Action)button.PerformClick);
+        }
+
         public T Field<T>(string name)
         {
             return (T)typeof(Main).GetField(name, Members).GetValue(Form);
