@@ -173,8 +173,8 @@ namespace HID_DIAG
             public const UInt32 MEMORY_SIZE_FLASH25040 = 524288;
             public const UInt32 MEMORY_SIZE_FLASH25080 = 1048576;
             public const UInt32 MEMORY_SIZE_FLASH25016 = 2097152;
-            public const UInt32 MEMORY_SIZE_FLASH25032 = 8388608;
-            public const UInt32 MEMORY_SIZE_FLASH25064 = 16777216;
+            public const UInt32 MEMORY_SIZE_FLASH25032 = 4194304;
+            public const UInt32 MEMORY_SIZE_FLASH25064 = 8388608;
         #endregion
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace HID_DIAG
             VPP_1V8 = 0x12,
             VPP_2V5 = 0x19,
             VPP_3V3 = 0x21,
-            VPP_5V0 = 0x33
+            VPP_5V0 = 0x32
         };
 
         /// <summary>
@@ -86,9 +86,9 @@ namespace HID_DIAG
         }
         private void toolStripMenuItem_GENFLASH25032_Click(object sender, EventArgs e)
         {
-            // 1024 * 1024 * 8 gives 8,388,608 bytes, the largest size in this list. Swap bytes
-            // refuses a buffer that large.
-            this.setMemory(toolStripMenuItem_GENFLASH25032.Text, 0x14, 0x07, 1024 * 1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            // 512 * 1024 * 8 gives 4,194,304 bytes (32 Mbit), the largest size in this list. Swap
+            // bytes refuses a buffer that large.
+            this.setMemory(toolStripMenuItem_GENFLASH25032.Text, 0x14, 0x07, 512 * 1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_GENFLASH25032;
         }
         private void toolStripMenuItem_SST25VF512_Click(object sender, EventArgs e)
@@ -172,7 +172,7 @@ namespace HID_DIAG
         }
         private void toolStripMenuItem_SST25VF032B_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF032B.Text, 0x12, 0x0D, 1024*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF032B.Text, 0x12, 0x0D, 512*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF032B;
         }
         private void toolStripMenuItem_SST25WF512_Click(object sender, EventArgs e)

@@ -37,7 +37,7 @@ namespace HidSharp
             AddSizes(0x12, 524288, 0x07, 0x08);
             AddSizes(0x12, 1048576, 0x09, 0x0A);
             AddSizes(0x12, 2097152, 0x0B, 0x0C);
-            AddSizes(0x12, 8388608, 0x0D);
+            AddSizes(0x12, 4194304, 0x0D);
             // Type 0x13 FRAM
             AddSizes(0x13, 512, 0x01, 0x10);
             AddSizes(0x13, 2048, 0x02, 0x11);
@@ -55,7 +55,7 @@ namespace HidSharp
             AddSizes(0x14, 524288, 0x04);
             AddSizes(0x14, 1048576, 0x05);
             AddSizes(0x14, 2097152, 0x06);
-            AddSizes(0x14, 8388608, 0x07);
+            AddSizes(0x14, 4194304, 0x07);
         }
 
         /// <summary>The chip's memory (created erased on first use), or null for an unknown chip.</summary>

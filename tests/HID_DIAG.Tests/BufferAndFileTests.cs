@@ -34,6 +34,13 @@ namespace HID_DIAG.Tests
                 program.Click("toolStripMenuItem_VppOff");
                 Assert.True(RunningProgram.WaitFor(() => program.Ui(() => program.Item("toolStripDropDownButton_vpp").Image) != icon));
                 Assert.Equal("VPP_0", program.Field<object>("_Vpp").ToString());
+
+                // The supply goes to the programmer in tenths of a volt, and a 32-Mbit flash holds 4 MiB.
+                program.Click("toolStripMenuItem_24256");
+                program.Click("toolStripMenuItem_Vpp5v");
+                Assert.Equal(50, System.Convert.ToInt32(program.Field<object>("_Vpp")));
+                program.Click("toolStripMenuItem_GENFLASH25032");
+                Assert.Equal(4 * 1024 * 1024, program.Field<long>("_memSize"));
             }
         }
 

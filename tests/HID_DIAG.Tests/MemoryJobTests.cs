@@ -138,7 +138,7 @@ namespace HID_DIAG.Tests
                 program.Ui(() => ((System.Windows.Forms.Button)typeof(MemoryProcess).GetField("button_quit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(program.Progress)).PerformClick());
 
                 program.WaitForEnd(() => program.Status == "Anulowano odczyt pamięci");
-                Assert.True(RunningProgram.WaitFor(() => program.Buffer() != null && program.Buffer().Length < 8 * 1024 * 1024));
+                Assert.True(RunningProgram.WaitFor(() => program.Buffer() != null && program.Buffer().Length < 4 * 1024 * 1024));
             }
         }
 
