@@ -77,9 +77,9 @@ namespace HID_DIAG
 									   switch(result)
 											{
 												case DialogResult.Retry:  //jeżeli użytkownik wybiera ponownie to
-                                                    // Retry restarts the full 1 s wait; the flag was
-                                                    // cleared above, so the loop exits unless the worker
-                                                    // sets it again.
+                                                    // Retry requests the cancel again and restarts the
+                                                    // full 1 s wait.
+                                                    _flagCanceledOperation = true;
                                                     i = 10;				//ustaw warunek
 													break;				//wróć na polecenia...
 												case DialogResult.Cancel: //jeżeli użytkownik wybiera anulowanie to

@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace HID_DIAG.Tests
@@ -139,6 +141,29 @@ namespace HID_DIAG.Tests
 
                 program.WaitForEnd(() => program.Status == "Anulowano odczyt pamięci");
                 Assert.True(RunningProgram.WaitFor(() => program.Buffer() != null && program.Buffer().Length < 4 * 1024 * 1024));
+            }
+        }
+
+        [Fact]
+        public void CancelThatIsNotAcknowledgedIsAskedForAgainOnRetry()
+        {
+            using (var program = new RunningProgram())
+            {
+                // A progress window whose operation never takes up the cancel request.
+                MemoryProcess window = program.Ui(() =>
+                {
+                    var form = new MemoryProcess();
+                    form.Owner = program.Form;
+                    form.Show(program.Form);
+                    return form;
+                });
+                program.Answer(DialogResult.Retry);
+                program.Answer(DialogResult.Cancel);
+
+                program.Ui(() => ((Button)typeof(MemoryProcess).GetField("button_quit", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window)).PerformClick());
+
+                Assert.Equal(new[] { "Nie udało się przerwać bieżącej operacji.", "Nie udało się przerwać bieżącej operacji." }, program.Dialogs);
+                Assert.False(window.IsDisposed);
             }
         }
 
