@@ -687,6 +687,8 @@ namespace HID_DIAG
                         _memProgressWrite = 0;
                         _flagStop = true;                 //zatrzymaj timer
                         _timeCounter100ms = 0;            //zeruj timer
+                        _flagManageAbility = true;        //włącz/wyłącz kontrolki wg statusu operacji
+                        _flagMemOperationFinished = true; //operacja na pamięci ukończona
                         return;
                     }
                     else
@@ -706,6 +708,8 @@ namespace HID_DIAG
                             _memProgressWrite = 0;
                             _flagStop = true;                 //zatrzymaj timer
                             _timeCounter100ms = 0;            //zeruj timer
+                            _flagManageAbility = true;        //włącz/wyłącz kontrolki wg statusu operacji
+                            _flagMemOperationFinished = true; //operacja na pamięci ukończona
                             return;
                         }
                     }
@@ -828,6 +832,7 @@ namespace HID_DIAG
                 _memoryProcessForm._buttonQuitText = "OK";
                 _memoryProcessForm._labelStatusText = "Zapisano pamięć (bez weryfikacji).";
                 _statusText = "Zapisano pamięć (bez weryfikacji).";
+                _flagMemOperationFinished = true; //operacja na pamięci ukończona
             }
 
             System.Threading.Thread.Sleep(500);
@@ -922,6 +927,8 @@ namespace HID_DIAG
                 _memoryProcessForm._progressBarValue = 0;
                 _flagStop = true;                 //zatrzymaj timer
                 _timeCounter100ms = 0;            //zeruj timer
+                _flagManageAbility = true;        //włącz/wyłącz kontrolki wg statusu operacji
+                _flagMemOperationFinished = true; //operacja na pamięci ukończona
             }
             else if (_flagStatusTIMEOUT)
             {
@@ -935,6 +942,8 @@ namespace HID_DIAG
                 _memoryProcessForm._progressBarValue = 0;
                 _flagStop = true;                 //zatrzymaj timer
                 _timeCounter100ms = 0;            //zeruj timer
+                _flagManageAbility = true;        //włącz/wyłącz kontrolki wg statusu operacji
+                _flagMemOperationFinished = true; //operacja na pamięci ukończona
             }
 
             // The progress window can always be closed after an erase, whatever the result.

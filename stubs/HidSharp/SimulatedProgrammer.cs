@@ -16,6 +16,9 @@ namespace HidSharp
         private readonly Dictionary<int, int> _sizes = new Dictionary<int, int>();
         private readonly Dictionary<int, byte[]> _memories = new Dictionary<int, byte[]>();
 
+        /// <summary>The chip supply last set by command 0xF1, in tenths of a volt; 0 is off.</summary>
+        internal volatile byte Supply;
+
         private SimulatedProgrammer()
         {
             // Type 0x11 EEPROM
@@ -148,8 +151,10 @@ namespace HidSharp
                 case 0xB2:
                     _write = null;
                     return;
-                case 0xF1: // supply, bus voltage and bootloader jump: nothing to simulate
-                case 0xF2:
+                case 0xF1:
+                    _device.Supply = report[2];
+                    return;
+                case 0xF2: // bus and bootloader jump: nothing to simulate
                 case 0xF4:
                     return;
             }

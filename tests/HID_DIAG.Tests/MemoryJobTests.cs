@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,6 +15,14 @@ namespace HID_DIAG.Tests
         static byte[] Pattern(int length, int seed)
         {
             return Enumerable.Range(0, length).Select(i => (byte)(i * 7 + seed)).ToArray();
+        }
+
+        /// <summary>The chip supply the programmer stand-in was last told to give.</summary>
+        static byte Supply()
+        {
+            Type programmer = Type.GetType("HidSharp.SimulatedProgrammer, HidSharp");
+            object shared = programmer.GetField("Shared", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            return (byte)programmer.GetField("Supply", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(shared);
         }
 
         [Fact]
@@ -48,6 +57,7 @@ namespace HID_DIAG.Tests
 
                 program.WaitForEnd(() => program.Status == result);
                 Assert.Empty(program.Dialogs);
+                Assert.True(RunningProgram.WaitFor(() => Supply() == 0, 3000), "the chip supply stays on");
                 Assert.Equal(data, program.ReadChip());
             }
         }
