@@ -42,7 +42,11 @@ namespace HID_DIAG
 
             List<string> hexLines = File.ReadAllLines(inName).ToList();
             List<byte> bytes = new List<byte>();
-            FileParse.HexToBin(ref hexLines, ref bytes);
+            if (!FileParse.HexToBin(ref hexLines, ref bytes))
+            {
+                Program.ShowError("Otwarcie pliku nie powiodlo sie: " + inName);
+                return;
+            }
 
             StringBuilder text = new StringBuilder();
             for (int i = 0; i < bytes.Count; i += 16)

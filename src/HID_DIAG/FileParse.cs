@@ -9,7 +9,7 @@ namespace HID_DIAG
         /// <summary>
         /// Converts Intel HEX lines into raw bytes appended to byteList. Lines that do not start
         /// with ':' are ignored. Data bytes are appended in file order, and the address field does
-        /// not place them. This method always returns true.
+        /// not place them. This method returns false at the first line that cannot be parsed.
         /// </summary>
         public static bool HexToBin(ref List<string> textList, ref List<byte> byteList)
         {
@@ -35,7 +35,7 @@ namespace HID_DIAG
                     index++;
                     
 
-                    // Any parse error or short line ends that line silently. Bytes read before the
+                    // Any parse error or short line fails the whole file. Bytes read before the
                     // error have not been added yet.
                     try
                     {
@@ -116,7 +116,7 @@ namespace HID_DIAG
                     }
                     catch
                     {
-
+                        return false;
                     }
                 }
             }

@@ -121,7 +121,11 @@ namespace HID_DIAG
                     while ((tmp = inputStream.ReadLine()) != null)
                         hexStrBuff.Add(tmp);
 
-                    FileParse.HexToBin(ref hexStrBuff, ref hexBuff);
+                    if (!FileParse.HexToBin(ref hexStrBuff, ref hexBuff))
+                    {
+                        Program.ShowError("Otwarcie pliku nie powiodlo sie");
+                        return;
+                    }
                     // The Intel-hex content is decoded into memory, so edits are never written
                     // back to the .hex file directly; saving it always goes through SaveNewFile.
                     var tmprov = new Be.Windows.Forms.DynamicByteProvider(hexBuff);

@@ -192,14 +192,18 @@ namespace HID_DIAG.Tests
         }
 
         [Fact]
-        public void MissingFileAndEmptyBufferAreReported()
+        public void MissingOrMalformedFileAndEmptyBufferAreReported()
         {
             using (var program = new RunningProgram())
             {
                 program.Ui(() => program.Form.OpenFile(Path.Combine(Path.GetTempPath(), "brak-pliku.bin")));
+                string truncated = program.TempFile(".hex");
+                File.WriteAllText(truncated, ":0400000001020304F2\r\n:04000400050607\r\n:00000001FF\r\n");
+                program.Ui(() => program.Form.OpenFile(truncated));
+                Assert.Null(program.Buffer());
                 program.Click("toolStripButton_saveFile");
 
-                Assert.Equal(new[] { "plik nie istnieje", "Bufor jest pusty." }, program.Dialogs);
+                Assert.Equal(new[] { "plik nie istnieje", "Otwarcie pliku nie powiodlo sie", "Bufor jest pusty." }, program.Dialogs);
             }
         }
 
