@@ -111,15 +111,16 @@ namespace HID_DIAG
                     List<byte> hexBuff = new List<byte>();
 
                     //wczytaj wszystko do listy stringow
-                    StreamReader inputStream = new StreamReader(
+                    using (StreamReader inputStream = new StreamReader(
                         new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)
-                        );
-
-                    string tmp;
-                    // Every line is read before parsing, so FileParse.HexToBin receives the whole
-                    // record list in one call.
-                    while ((tmp = inputStream.ReadLine()) != null)
-                        hexStrBuff.Add(tmp);
+                        ))
+                    {
+                        string tmp;
+                        // Every line is read before parsing, so FileParse.HexToBin receives the
+                        // whole record list in one call.
+                        while ((tmp = inputStream.ReadLine()) != null)
+                            hexStrBuff.Add(tmp);
+                    }
 
                     if (!FileParse.HexToBin(ref hexStrBuff, ref hexBuff))
                     {

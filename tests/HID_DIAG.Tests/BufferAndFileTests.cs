@@ -63,6 +63,11 @@ namespace HID_DIAG.Tests
 
                 Assert.Equal(bytes, program.Buffer());
                 Assert.Equal("CRC32: 0xCBF43926", program.Ui(() => program.Field<ToolStripStatusLabel>("toolStripStatusLabel2").Text));
+                if (extension == ".hex")
+                    using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    {
+                        // A .hex file is read into memory and released.
+                    }
             }
         }
 
