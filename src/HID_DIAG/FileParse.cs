@@ -87,7 +87,7 @@ namespace HID_DIAG
                         {
                             case 0x02:
                                 // Type 02 sets a segment base: the value is multiplied by 16.
-                                zeroAddress = uint.Parse(textList[i].Substring(j + 9, length), System.Globalization.NumberStyles.HexNumber);
+                                zeroAddress = uint.Parse(textList[i].Substring(j + 9, length * 2), System.Globalization.NumberStyles.HexNumber);
                                 zeroAddress = (uint)(zeroAddress * 16);
                                 length = 0x00;
                                 recordType = 0x00;
