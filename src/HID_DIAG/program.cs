@@ -330,9 +330,10 @@ namespace HID_DIAG
                     }
                     else
                     {
-                        // A failed read still clears the flag. The switch below then runs on the
-                        // previous contents of receivedReport.
+                        // A failed read still clears the flag, and the previous contents of
+                        // receivedReport are not handled again.
                         _flagRead = false;
+                        continue;
                     }
                 }
                 else
