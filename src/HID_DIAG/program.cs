@@ -267,11 +267,12 @@ namespace HID_DIAG
         /// </summary>
         /// <param name="setFlag">Ustaw flagę</param>
         /// <returns>TRUE>> udało się wysłać komunikat zatrzymujący operację</returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         private bool StopOperationInProgress(bool setFlag)
         {
             // This acts only when the progress window exists and the user has pressed cancel
-            // there. Clearing _flagCanceledOperation afterwards makes sure 0xF5 is sent only once
-            // per cancel click.
+            // there. The receive and erase threads both call this one at a time, and clearing
+            // _flagCanceledOperation afterwards makes sure 0xF5 is sent only once per cancel click.
             if (_memoryProcessForm != null && _memoryProcessForm._flagCanceledOperation)
             {
                 // setFlag tells the write, erase and blank-check loops that cancellation has
