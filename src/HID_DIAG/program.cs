@@ -47,10 +47,12 @@ namespace HID_DIAG
             // Properties.Resources class in this namespace.
             var rm = new System.Resources.ResourceManager(GetType().Namespace + ".Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly());
 
-            // If no resource has this name, GetObject returns null and Assembly.Load throws. Every
-            // referenced DLL that is not deployed next to the exe must therefore be embedded under
-            // its mangled name.
+            // If no resource has this name, GetObject returns null and so does the handler, and the
+            // runtime reports the assembly as not found. Every referenced DLL that is not deployed
+            // next to the exe must therefore be embedded under its mangled name.
             byte[] assemblyData = (byte[])rm.GetObject(resourceName);
+            if (assemblyData == null)
+                return null;
             return System.Reflection.Assembly.Load(assemblyData);
         }
 
