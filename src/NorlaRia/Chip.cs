@@ -25,7 +25,9 @@ namespace NorlaRia
 
         public string GetManufacturerName()
         {
-            return DB.GetManufacturer(manufacturerId) + "?";
+            // An id missing from the database gives "?".
+            string name = DB.GetManufacturer(manufacturerId);
+            return name != "" ? name : "?";
         }
 
         public int GetAutoSelId()
