@@ -222,9 +222,9 @@ namespace HID_DIAG
 
                         if (res == DialogResult.Yes)
                         {
-                            // SaveFile runs before CleanUp because CleanUp disposes the provider
-                            // that holds the changes.
-                            SaveFile();
+                            // Saving, as Zapisz does it, runs before CleanUp because CleanUp
+                            // disposes the provider that holds the changes.
+                            zapiszToolStripMenuItem_Click(this, EventArgs.Empty);
                             CleanUp();
                         }
                         else if (res == DialogResult.No)
@@ -283,9 +283,8 @@ namespace HID_DIAG
             try
             {
                 // Saving in place applies pending edits through the provider to the file it was
-                // opened from. A .hex file is held in memory, so it is saved through Save As.
+                // opened from.
                 var dynfile = hexBox1.ByteProvider as Be.Windows.Forms.DynamicFileByteProvider;
-                if (dynfile == null) { zapiszJakoToolStripMenuItem_Click(this, EventArgs.Empty); return; }
                 dynfile.ApplyChanges();
                 // After an in-place save, the saved name is the same as the opened name.
                 _fileSavedName = _fileOpenedName;
