@@ -7,9 +7,9 @@ namespace HID_DIAG
         /// <summary>
         /// Constants are baked into callers at compile time; rebuild dependents after changing.
         /// </summary>
-        public const byte software_a = 1;
-        public const byte software_b = 2;
-        public const byte software_c = 1;
+        public const byte software_release = 1;
+        public const byte software_major = 2;
+        public const byte software_minor = 1;
 
 
 

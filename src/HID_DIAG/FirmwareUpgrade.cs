@@ -13,7 +13,7 @@ namespace HID_DIAG
             InitializeComponent();
 
             label_info.Text = "Programator czeka w trybie bootloadera na firmware v" +
-                DFU_Firmware.software_a + "." + DFU_Firmware.software_b + "." + DFU_Firmware.software_c + ".";
+                DFU_Firmware.software_release + "." + DFU_Firmware.software_major + "." + DFU_Firmware.software_minor + ".";
         }
     }
 }

@@ -395,20 +395,20 @@ namespace HID_DIAG
 
             DialogResult dialResult;
 
-            // The application version 1.2.1 is written out as literals here and in the dialog
-            // texts below, so all of them must change together.
-            if (devRelease == 1 && devMajor == 2 && devMinor == 1)   // full compatibility
+            // The version this application works with (1.2.1) comes from DFU_Firmware, here and in
+            // the dialog texts below.
+            if (devRelease == DFU_Firmware.software_release && devMajor == DFU_Firmware.software_major && devMinor == DFU_Firmware.software_minor)   // full compatibility
             {
                 _statusText = "Programator podłączony (v" + devRelease + "." + devMajor + "." + devMinor + ")";
                 _firmwareCompatibility = true;
                 return true;
             }
-            else if (devRelease == 1 && devMajor == 2)   // minor compatibility
+            else if (devRelease == DFU_Firmware.software_release && devMajor == DFU_Firmware.software_major)   // minor compatibility
             {
 
                 // A higher minor number means the device is newer than the application, so no
                 // update is offered. A lower one means the device lags behind and can be updated.
-                if (devMinor > 1)
+                if (devMinor > DFU_Firmware.software_minor)
                 {
                     _statusText = "Ta wersja aplikacji jest nieaktualna.";
                     dialResult = MessageBox.Show("Ta wersja oprogramowania jest starsza niż twoja wersja urządzenia.\nZaopatrz się w oprogramowanie w wersji minimum " + devRelease + "." + devMajor + "." + devMinor,
@@ -418,7 +418,7 @@ namespace HID_DIAG
                 {
                     _statusText = "Programator wymaga aktualizacji dla tej wersji aplikacji";
                     dialResult = MessageBox.Show("Niezgodność wersji urządzenia z aplikacją\n   wersja programatora: \t" + devRelease + "." + devMajor + "." + devMinor +
-                        "\n   wersja aplikacji: \t\t" + 1 + "." + 2 + "." + 1 +
+                        "\n   wersja aplikacji: \t\t" + DFU_Firmware.software_release + "." + DFU_Firmware.software_major + "." + DFU_Firmware.software_minor +
                         "\n\nCzy zaktualizować urządzenie do bieżącej wersji?",
                         "Wymagana aktualizacja", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
@@ -438,7 +438,7 @@ namespace HID_DIAG
                 }
                 return false;
             }
-            else if (devRelease == 1)
+            else if (devRelease == DFU_Firmware.software_release)
             {
                 _statusText = "Ta wersja oprogramowania nie jest do tej wersji urządzenia";
                 dialResult = MessageBox.Show("Ta wersja oprogramowania nie jest do tej wersji urządzenia.\nZaopatrz się w oprogramowanie w wersji " + devRelease + "." + devMajor +
@@ -513,7 +513,7 @@ namespace HID_DIAG
                 {
                     MessageBox.Show("Twoja wersja urządzenia jest zgodna z posiadaną wersją oprogramowania:\n" +
                         "   wersja programatora: \t" + _deviceHID._firmware[0] + "." + _deviceHID._firmware[1] + "." + _deviceHID._firmware[2] + "\n" +
-                        "   wersja aplikacji: \t\t" + 1 + "." + 2 + "." + 1 +
+                        "   wersja aplikacji: \t\t" + DFU_Firmware.software_release + "." + DFU_Firmware.software_major + "." + DFU_Firmware.software_minor +
                         "\n\nWskazówka: najnowsza wersja aplikacji jest zawsze do pobrania ze strony producenta urządzenia.",
                         "Zgodność wersji.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
