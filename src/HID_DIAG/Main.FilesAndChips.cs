@@ -494,77 +494,77 @@ namespace HID_DIAG
         {
             // I2C chips use type 0x11 with symbols 0x02 to 0x0E, and the capacity doubles from 128
             // bytes up to 131072.
-            setMemory(toolStripMenuItem_2401.Text, (Byte)0x11, (Byte)0x02, 128, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_2401.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C01, 128, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_2401;
         }
 
         private void toolStripMenuItem_2402_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_2402.Text, (Byte)0x11, (Byte)0x03, 256, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_2402.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C02, 256, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_2402;
         }
 
         private void toolStripMenuItem_2404_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_2404.Text, (Byte)0x11, (Byte)0x04, 512, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_2404.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C04, 512, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_2404;
         }
 
         private void toolStripMenuItem_2408_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_2408.Text, (Byte)0x11, (Byte)0x05, 1024, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_2408.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C08, 1024, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_2408;
         }
 
         private void toolStripMenuItem_2416_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_2416.Text, (Byte)0x11, (Byte)0x06, 2048, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_2416.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C16, 2048, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_2416;
         }
 
         private void toolStripMenuItem_2432_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_2432.Text, (Byte)0x11, (Byte)0x07, 4096, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_2432.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C32, 4096, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_2432;
         }
 
         private void toolStripMenuItem_2464_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_2464.Text, (Byte)0x11, (Byte)0x08, 8192, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_2464.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C64, 8192, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_2464;
         }
 
         private void toolStripMenuItem__24128_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem__24128.Text, (Byte)0x11, (Byte)0x09, 16384, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem__24128.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C128, 16384, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem__24128;
         }
 
         private void toolStripMenuItem_24256_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_24256.Text, (Byte)0x11, (Byte)0x0A, 32768, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_24256.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C256, 32768, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_24256;
         }
 
         private void toolStripMenuItem_24512_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_24512.Text, (Byte)0x11, (Byte)0x0B, 65536, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_24512.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C512, 65536, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_24512;
         }
 
         private void toolStripMenuItem_241024_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_241024.Text, (Byte)0x11, (Byte)0x0C, 131072, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_241024.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C1024, 131072, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_241024;
         }
@@ -573,14 +573,14 @@ namespace HID_DIAG
         {
             // The 241024, 241025 and 241026 all have 131072 bytes and differ only in the symbol
             // byte.
-            setMemory(toolStripMenuItem_241025.Text, (Byte)0x11, (Byte)0x0D, 131072, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_241025.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C1025, 131072, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_241025;
         }
 
         private void toolStripMenuItem__241026_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem__241026.Text, (Byte)0x11, (Byte)0x0E, 131072, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem__241026.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_24C1026, 131072, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem__241026;
         }
@@ -588,77 +588,77 @@ namespace HID_DIAG
         private void toolStripMenuItem_25010_Click(object sender, EventArgs e)
         {
             // SPI chips use type 0x11 with symbols starting at 0x20.
-            setMemory(toolStripMenuItem_25010.Text, (Byte)0x11, (Byte)0x20, 128, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_25010.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC010, 128, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_25010;
         }
 
         private void toolStripMenuItem_25020_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_25020.Text, (Byte)0x11, (Byte)0x21, 256, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_25020.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC020, 256, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_25020;
         }
 
         private void toolStripMenuItem_25040_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_25040.Text, (Byte)0x11, (Byte)0x22, 512, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_25040.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC040, 512, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_25040;
         }
 
         private void toolStripMenuItem_25080_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_25080.Text, (Byte)0x11, (Byte)0x23, 1024, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_25080.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC080, 1024, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_25080;
         }
 
         private void toolStripMenuItem_25160_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_25160.Text, (Byte)0x11, (Byte)0x24, 2048, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_25160.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC160, 2048, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_25160;
         }
 
         private void toolStripMenuItem_25320_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_25320.Text, (Byte)0x11, (Byte)0x25, 4096, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_25320.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC320, 4096, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_25320;
         }
 
         private void toolStripMenuItem_25640_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_25640.Text, (Byte)0x11, (Byte)0x26, 8192, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_25640.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC640, 8192, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_25640;
         }
 
         private void toolStripMenuItem_25128_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_25128.Text, (Byte)0x11, (Byte)0x27, 16384, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_25128.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC128, 16384, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_25128;
         }
 
         private void toolStripMenuItem_25256_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_25256.Text, (Byte)0x11, (Byte)0x28, 32768, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_25256.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC256, 32768, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_25256;
         }
 
         private void toolStripMenuItem_25512_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_25512.Text, (Byte)0x11, (Byte)0x29, 65536, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_25512.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC512, 65536, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_25512;
         }
 
         private void toolStripMenuItem_251024_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_251024.Text, (Byte)0x11, (Byte)0x2A, 131072, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_251024.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_25LC1024, 131072, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_251024;
         }
@@ -667,161 +667,161 @@ namespace HID_DIAG
         {
             // Microwire chips use symbols from 0x40. Each size has an even and an odd symbol, and
             // the A variant shares the plain part's symbol.
-            setMemory(toolStripMenuItem_9346.Text, (Byte)0x11, (Byte)0x40, 128, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9346.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C46A, 128, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9346;
         }
 
         private void toolStripMenuItem_9346A_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9346A.Text, (Byte)0x11, (Byte)0x40, 128, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9346A.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C46A, 128, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9346A;
         }
 
         private void toolStripMenuItem_9346B_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9346B.Text, (Byte)0x11, (Byte)0x41, 128, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9346B.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C46B, 128, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9346B;
         }
 
         private void toolStripMenuItem_9346C_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9346C.Text, (Byte)0x11, (Byte)0x41, 128, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9346C.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C46B, 128, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9346C;
         }
 
         private void toolStripMenuItem_93S46_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_93S46.Text, (Byte)0x11, (Byte)0x41, 128, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_93S46.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C46B, 128, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_93S46;
         }
 
         private void toolStripMenuItem_9356_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9356.Text, (Byte)0x11, (Byte)0x42, 256, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9356.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C56A, 256, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9356;
         }
 
         private void toolStripMenuItem_9356A_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9356A.Text, (Byte)0x11, (Byte)0x42, 256, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9356A.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C56A, 256, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9356A;
         }
 
         private void toolStripMenuItem_9356B_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9356B.Text, (Byte)0x11, (Byte)0x43, 256, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9356B.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C56B, 256, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9356B;
         }
 
         private void toolStripMenuItem_9356C_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9356C.Text, (Byte)0x11, (Byte)0x43, 256, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9356C.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C56B, 256, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9356C;
         }
 
         private void toolStripMenuItem_93S56_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_93S56.Text, (Byte)0x11, (Byte)0x43, 256, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_93S56.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C56B, 256, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_93S56;
         }
 
         private void toolStripMenuItem_9366_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9366.Text, (Byte)0x11, (Byte)0x44, 512, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9366.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C66A, 512, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9366;
         }
 
         private void toolStripMenuItem_9366A_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9366A.Text, (Byte)0x11, (Byte)0x44, 512, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9366A.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C66A, 512, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9366A;
         }
 
         private void toolStripMenuItem_9366B_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9366B.Text, (Byte)0x11, (Byte)0x45, 512, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9366B.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C66B, 512, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9366B;
         }
 
         private void toolStripMenuItem_9366C_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9366C.Text, (Byte)0x11, (Byte)0x45, 512, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9366C.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C66B, 512, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9366C;
         }
 
         private void toolStripMenuItem_93S66_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_93S66.Text, (Byte)0x11, (Byte)0x45, 512, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_93S66.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C66B, 512, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_93S66;
         }
 
         private void toolStripMenuItem_9376_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9376.Text, (Byte)0x11, (Byte)0x46, 1024, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9376.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C76A, 1024, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9376;
         }
 
         private void toolStripMenuItem_9376A_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9376A.Text, (Byte)0x11, (Byte)0x46, 1024, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9376A.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C76A, 1024, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9376A;
         }
 
         private void toolStripMenuItem_9376B_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9376B.Text, (Byte)0x11, (Byte)0x47, 1024, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9376B.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C76B, 1024, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9376B;
         }
 
         private void toolStripMenuItem_9376C_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9376C.Text, (Byte)0x11, (Byte)0x47, 1024, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9376C.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C76B, 1024, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9376C;
         }
 
         private void toolStripMenuItem_9386_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9386.Text, (Byte)0x11, (Byte)0x48, 2048, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9386.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C86A, 2048, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9386;
         }
 
         private void toolStripMenuItem_9386A_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9386A.Text, (Byte)0x11, (Byte)0x48, 2048, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9386A.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C86A, 2048, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9386A;
         }
 
         private void toolStripMenuItem_9386B_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9386B.Text, (Byte)0x11, (Byte)0x49, 2048, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9386B.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C86B, 2048, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9386B;
         }
 
         private void toolStripMenuItem_9386C_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_9386C.Text, (Byte)0x11, (Byte)0x49, 2048, Main.VPP.VPP_5V0,
+            setMemory(toolStripMenuItem_9386C.Text, Constants.USB_CMDH_READ_MEM_EEPROM, Constants.USB_CMDL_MEM_93C86B, 2048, Main.VPP.VPP_5V0,
                 Main.BUS.BUS_uWIRE);
             _toolStripMenuItemCurent = toolStripMenuItem_9386C;
         }
@@ -829,35 +829,35 @@ namespace HID_DIAG
         private void toolStripMenuItem_FM24CL04_Click(object sender, EventArgs e)
         {
             // FRAM parts use type 0x13 and are limited to 3.3 V and below.
-            setMemory(toolStripMenuItem_FM24CL04.Text, (Byte)0x13, (Byte)0x01, 512, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM24CL04.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM24CL04, 512, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_FM24CL04;
         }
 
         private void toolStripMenuItem_FM24CL16_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM24CL16.Text, (Byte)0x13, (Byte)0x02, 2048, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM24CL16.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM24CL16, 2048, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_FM24CL16;
         }
 
         private void toolStripMenuItem_FM24CL32_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM24CL32.Text, (Byte)0x13, (Byte)0x03, 4096, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM24CL32.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM24CL32, 4096, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_FM24CL32;
         }
 
         private void toolStripMenuItem_FM24CL64_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM24CL64.Text, (Byte)0x13, (Byte)0x04, 8192, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM24CL64.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM24CL64, 8192, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_FM24CL64;
         }
 
         private void toolStripMenuItem_FM24CL256_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM24CL256.Text, (Byte)0x13, (Byte)0x05, 32768, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM24CL256.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM24L256, 32768, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_FM24CL256;
         }
@@ -866,70 +866,70 @@ namespace HID_DIAG
         {
             // FRAM symbols do not follow capacity order; the FM24V01 has 16384 bytes but a higher
             // symbol than the 32768-byte FM24CL256.
-            setMemory(toolStripMenuItem_FM24V01.Text, (Byte)0x13, (Byte)0x07, 16384, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM24V01.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM24V01, 16384, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_FM24V01;
         }
 
         private void toolStripMenuItem_FM24V02_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM24V02.Text, (Byte)0x13, (Byte)0x08, 32768, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM24V02.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM24V02, 32768, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_FM24V02;
         }
 
         private void toolStripMenuItem_FM24V05_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM24V05.Text, (Byte)0x13, (Byte)0x09, 65536, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM24V05.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM24V05, 65536, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_I2C);
             _toolStripMenuItemCurent = toolStripMenuItem_FM24V05;
         }
 
         private void toolStripMenuItem_FM25L04_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM25L04.Text, (Byte)0x13, (Byte)0x10, 512, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM25L04.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM25L04, 512, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_FM25L04;
         }
 
         private void toolStripMenuItem_FM25L16_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM25L16.Text, (Byte)0x13, (Byte)0x11, 2048, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM25L16.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM25L16, 2048, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_FM25L16;
         }
 
         private void toolStripMenuItem_FM25L64_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM25L64.Text, (Byte)0x13, (Byte)0x12, 8192, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM25L64.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM25L64, 8192, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_FM25L64;
         }
 
         private void toolStripMenuItem_FM25L256_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM25L256.Text, (Byte)0x13, (Byte)0x13, 32768, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM25L256.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM25L256, 32768, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_FM25L256;
         }
 
         private void toolStripMenuItem_FM25L512_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM25L512.Text, (Byte)0x13, (Byte)0x14, 65536, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM25L512.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM25L512, 65536, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_FM25L512;
         }
 
         private void toolStripMenuItem_FM25V01_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM25V01.Text, (Byte)0x13, (Byte)0x15, 16384, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM25V01.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM25V01, 16384, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_FM25V01;
         }
 
         private void toolStripMenuItem_FM25V02_Click(object sender, EventArgs e)
         {
-            setMemory(toolStripMenuItem_FM25V02.Text, (Byte)0x13, (Byte)0x16, 32768, Main.VPP.VPP_3V3,
+            setMemory(toolStripMenuItem_FM25V02.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM25V02, 32768, Main.VPP.VPP_3V3,
                 Main.BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_FM25V02;
         }

@@ -41,59 +41,70 @@ namespace HID_DIAG
         {
             // The memory type and symbol saved here are what a read or blank check later sends as
             // the command pair.
-            this.setMemory(toolStripMenuItem_FM25V05.Text, 0x13, 0x17, 8*1024*8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_FM25V05.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM25V05,
+                8*1024*8, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_FM25V05;
         }
         private void toolStripMenuItem_FM25V10_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_FM25V10.Text, 0x13, 0x18, 16*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_FM25V10.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM25V10,
+                16*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_FM25V10;
         }
         private void toolStripMenuItem_FM25V20_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_FM25V20.Text, 0x13, 0x19, 32*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_FM25V20.Text, Constants.USB_CMDH_READ_MEM_FRAM, Constants.USB_CMDL_MEM_FM25V20,
+                32*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_FM25V20;
         }
         private void toolStripMenuItem_GENFLASH25512_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_GENFLASH25512.Text, 0x14, 0x01, 8*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_GENFLASH25512.Text, Constants.USB_CMDH_READ_MEM_GENFLASH, Constants.USB_CMDL_MEM_GENFLASH25512,
+                Constants.MEMORY_SIZE_FLASH25512, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_GENFLASH25512;
         }
         private void toolStripMenuItem_GENFLASH25010_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_GENFLASH25010.Text, 0x14, 0x02, 16*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_GENFLASH25010.Text, Constants.USB_CMDH_READ_MEM_GENFLASH, Constants.USB_CMDL_MEM_GENFLASH25010,
+                Constants.MEMORY_SIZE_FLASH25010, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_GENFLASH25010;
         }
         private void toolStripMenuItem_GENFLASH25020_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_GENFLASH25020.Text, 0x14, 0x03, 32*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_GENFLASH25020.Text, Constants.USB_CMDH_READ_MEM_GENFLASH, Constants.USB_CMDL_MEM_GENFLASH25020,
+                Constants.MEMORY_SIZE_FLASH25020, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_GENFLASH25020;
         }
         private void toolStripMenuItem_GENFLASH25040_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_GENFLASH25040.Text, 0x14, 0x04, 64*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_GENFLASH25040.Text, Constants.USB_CMDH_READ_MEM_GENFLASH, Constants.USB_CMDL_MEM_GENFLASH25040,
+                Constants.MEMORY_SIZE_FLASH25040, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_GENFLASH25040;
         }
         private void toolStripMenuItem_GENFLASH25080_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_GENFLASH25080.Text, 0x14, 0x05, 128*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_GENFLASH25080.Text, Constants.USB_CMDH_READ_MEM_GENFLASH, Constants.USB_CMDL_MEM_GENFLASH25080,
+                Constants.MEMORY_SIZE_FLASH25080, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_GENFLASH25080;
         }
         private void toolStripMenuItem_GENFLASH25016_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_GENFLASH25016.Text, 0x14, 0x06, 256*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_GENFLASH25016.Text, Constants.USB_CMDH_READ_MEM_GENFLASH, Constants.USB_CMDL_MEM_GENFLASH25016,
+                Constants.MEMORY_SIZE_FLASH25016, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_GENFLASH25016;
         }
         private void toolStripMenuItem_GENFLASH25032_Click(object sender, EventArgs e)
         {
-            // 512 * 1024 * 8 gives 4,194,304 bytes (32 Mbit), the largest size in this list. Swap
-            // bytes refuses a buffer that large.
-            this.setMemory(toolStripMenuItem_GENFLASH25032.Text, 0x14, 0x07, 512 * 1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            // MEMORY_SIZE_FLASH25032 is 4,194,304 bytes (32 Mbit), the largest size in this list.
+            // Swap bytes refuses a buffer that large.
+            this.setMemory(toolStripMenuItem_GENFLASH25032.Text, Constants.USB_CMDH_READ_MEM_GENFLASH, Constants.USB_CMDL_MEM_GENFLASH25032,
+                Constants.MEMORY_SIZE_FLASH25032, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_GENFLASH25032;
         }
         private void toolStripMenuItem_SST25VF512_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF512.Text, 0x12, 0x01, 8*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF512.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF512A,
+                Constants.MEMORY_SIZE_FLASH25512, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF512;
         }
         /// <summary>
@@ -102,104 +113,124 @@ namespace HID_DIAG
         /// </summary>
         private void toolStripMenuItem_SST25VF512A_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF512A.Text, 0x12, 0x01, 8*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF512A.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF512A,
+                Constants.MEMORY_SIZE_FLASH25512, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF512A;
         }
         private void toolStripMenuItem_SST25VF512B_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF512B.Text, 0x12, 0x02, 8*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF512B.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF512B,
+                Constants.MEMORY_SIZE_FLASH25512, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF512B;
         }
         private void toolStripMenuItem_SST25VF010_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF010.Text, 0x12, 0x03, 16*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF010.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF010A,
+                Constants.MEMORY_SIZE_FLASH25010, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF010;
         }
         private void toolStripMenuItem_SST25VF010A_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF010A.Text, 0x12, 0x03, 16*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF010A.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF010A,
+                Constants.MEMORY_SIZE_FLASH25010, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF010A;
         }
         private void toolStripMenuItem_SST25VF010B_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF010B.Text, 0x12, 0x04, 16*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF010B.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF010B,
+                Constants.MEMORY_SIZE_FLASH25010, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF010B;
         }
         private void toolStripMenuItem_SST25VF020_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF020.Text, 0x12, 0x05, 32*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF020.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF020A,
+                Constants.MEMORY_SIZE_FLASH25020, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF020;
         }
         private void toolStripMenuItem_SST25VF020A_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF020A.Text, 0x12, 0x05, 32*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF020A.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF020A,
+                Constants.MEMORY_SIZE_FLASH25020, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF020A;
         }
         private void toolStripMenuItem_SST25VF020B_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF020B.Text, 0x12, 0x06, 32*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF020B.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF020B,
+                Constants.MEMORY_SIZE_FLASH25020, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF020B;
         }
         private void toolStripMenuItem_SST25VF040_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF040.Text, 0x12, 0x07, 64*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF040.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF040A,
+                Constants.MEMORY_SIZE_FLASH25040, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF040;
         }
         private void toolStripMenuItem_SST25VF040B_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF040B.Text, 0x12, 0x08, 64*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF040B.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF040B,
+                Constants.MEMORY_SIZE_FLASH25040, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF040B;
         }
         private void toolStripMenuItem_SST25VF080_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF080.Text, 0x12, 0x09, 128*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF080.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF080A,
+                Constants.MEMORY_SIZE_FLASH25080, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF080;
         }
         private void toolStripMenuItem_SST25VF080B_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF080B.Text, 0x12, 0x0A, 128*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF080B.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF080B,
+                Constants.MEMORY_SIZE_FLASH25080, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF080B;
         }
         private void toolStripMenuItem_SST25VF016_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF016.Text, 0x12, 0x0B, 256*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF016.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF016A,
+                Constants.MEMORY_SIZE_FLASH25016, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF016;
         }
         private void toolStripMenuItem_SST25VF016B_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF016B.Text, 0x12, 0x0C, 256 * 1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF016B.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF016B,
+                Constants.MEMORY_SIZE_FLASH25016, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF016B;
         }
         private void toolStripMenuItem_SST25VF032B_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25VF032B.Text, 0x12, 0x0D, 512*1024 * 8, VPP.VPP_3V3, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25VF032B.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF032B,
+                Constants.MEMORY_SIZE_FLASH25032, VPP.VPP_3V3, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25VF032B;
         }
         private void toolStripMenuItem_SST25WF512_Click(object sender, EventArgs e)
         {
             // This entry uses the same symbol code as SST25VF512B but a 1.8 V supply instead of
             // 3.3 V.
-            this.setMemory(toolStripMenuItem_SST25WF512.Text, 0x12, 0x02, 8*1024 * 8, VPP.VPP_1V8, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25WF512.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF512B,
+                Constants.MEMORY_SIZE_FLASH25512, VPP.VPP_1V8, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25WF512;
         }
         private void toolStripMenuItem_SST25WF010_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25WF010.Text, 0x12, 0x04, 16*1024 * 8, VPP.VPP_1V8, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25WF010.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF010B,
+                Constants.MEMORY_SIZE_FLASH25010, VPP.VPP_1V8, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25WF010;
         }
         private void toolStripMenuItem_SST25WF020_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25WF020.Text, 0x12, 0x06, 32*1024 * 8, VPP.VPP_1V8, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25WF020.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF020B,
+                Constants.MEMORY_SIZE_FLASH25020, VPP.VPP_1V8, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25WF020;
         }
         private void toolStripMenuItem_SST25WF040_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25WF040.Text, 0x12, 0x08, 64*1024 * 8, VPP.VPP_1V8, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25WF040.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF040B,
+                Constants.MEMORY_SIZE_FLASH25040, VPP.VPP_1V8, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25WF040;
         }
         private void toolStripMenuItem_SST25WF080_Click(object sender, EventArgs e)
         {
-            this.setMemory(toolStripMenuItem_SST25WF080.Text, 0x12, 0x0A, 128*1024 * 8, VPP.VPP_1V8, BUS.BUS_SPI);
+            this.setMemory(toolStripMenuItem_SST25WF080.Text, Constants.USB_CMDH_READ_MEM_FLASH, Constants.USB_CMDL_MEM_SST25VF080B,
+                Constants.MEMORY_SIZE_FLASH25080, VPP.VPP_1V8, BUS.BUS_SPI);
             _toolStripMenuItemCurent = toolStripMenuItem_SST25WF080;
         }
 
