@@ -80,7 +80,7 @@ namespace HID_DIAG
         /// <summary>
         /// Tablica: ostatnio odebrane
         /// </summary>
-        byte[] _lastReceived = new byte[33];
+        byte[] _lastReceived = new byte[Constants.MAX_PACKET_SIZE];
 
         /// <summary>
         /// Bufor na odbierane dane
@@ -281,7 +281,7 @@ namespace HID_DIAG
                 // started. They poll _flagStopOperationInProgress, reset it and return.
                 _flagStopOperationInProgress = setFlag;
                 //Zatrzymanie operacji dla urządzenia
-                _cmdH = 0XF5;
+                _cmdH = Constants.USB_CMDH_STOP_OPERATION;
                 _cmdL = 0;
                 USB_WriteCmd(_cmdH, _cmdL);
                 _memoryProcessForm._flagCanceledOperation = false;
@@ -298,7 +298,7 @@ namespace HID_DIAG
         {
             // Every input report is 33 bytes: byte 0 is the report type and bytes 1 to 32 are the
             // payload. The same array is reused for every read.
-            byte[] receivedReport = new byte[33];
+            byte[] receivedReport = new byte[Constants.MAX_PACKET_SIZE];
             // vppProblemDetected counts blank-check reports that contain a non-0xFF byte. It lives
             // for the whole life of the thread and is reset only when a stopped blank check ends.
             int vppProblemDetected = 0;
@@ -349,12 +349,12 @@ namespace HID_DIAG
                 // status, 0x03 is 32 bytes of memory data, and 0x04 is the firmware version.
                 switch (receivedReport[0])
                 {
-                    case 0x01:
+                    case Constants.USB_RAPORT_NO_COMMAND:
                         {
                             // On 0xF6 the device has stopped the job because of overcurrent.
                             // Partial data is dropped, the timing is reset and the operation is
                             // marked finished, so timer1 resets the supply.
-                            if (receivedReport[1] == 0xF6) //info od firmware: przerwanie operacji ze względu na zbyt duży pobór prądu!
+                            if (receivedReport[1] == Constants.USB_CMDH_VPP_PROBLEM) //info od firmware: przerwanie operacji ze względu na zbyt duży pobór prądu!
                             {
                                 //wyczyść bufor
                                 _receivedBuffer.Clear();
@@ -389,7 +389,7 @@ namespace HID_DIAG
                             // 0xB1 marks the start of a memory dump. The buffer and report counter
                             // are cleared here so that the byte count and progress cover only this
                             // transfer.
-                            if (receivedReport[1] == 0xB1) //info od firmware: start transmisji danych z pamięci
+                            if (receivedReport[1] == Constants.USB_CMDH_SEND_MEM_BUFFER_START) //info od firmware: start transmisji danych z pamięci
                             {
                                 //wyczyść bufor
                                 _receivedBuffer.Clear();
@@ -411,7 +411,7 @@ namespace HID_DIAG
 
                             // 0xB2 marks the end of the dump. _flagDataReadyToDisplay makes timer1
                             // load or verify _receivedBuffer.
-                            if (receivedReport[1] == 0xB2) //info od firmware: koniec transmisji danych z pamięci
+                            if (receivedReport[1] == Constants.USB_CMDH_SEND_MEM_BUFFER_STOP) //info od firmware: koniec transmisji danych z pamięci
                             {
                                 _flagStop = true;                 //czas zakończony
                                 _flagDataReadyToDisplay = true;   //dane do wyświetlenia
@@ -500,40 +500,40 @@ namespace HID_DIAG
                             }
                             break;
                         }
-                    case 0x02:
+                    case Constants.USB_RAPORT_NO_STATUS:
                         {
                             // Each status increments _receivedStatusNo. The OK, FALSE and TIMEOUT
                             // flags end the polling loops in the write and erase threads.
-                            if (receivedReport[1] == 0x11)	//status: OK
+                            if (receivedReport[1] == Constants.USB_STATUS_OK)	//status: OK
                             {
                                 _receivedStatusNo++;
                                 _flagStatusOK = true;
                             }
                             // 0x12 means the device starts sending data, so a read is armed and
                             // the timeout is reset.
-                            if (receivedReport[1] == 0x12)	//status: start odczytu
+                            if (receivedReport[1] == Constants.USB_STATUS_WAIT)	//status: start odczytu
                             {
                                 _timeout = 0;
                                 _flagRead = true;
                                 _receivedStatusNo++;
                             }
-                            if (receivedReport[1] == 0x20)  // - odczytanie statusu
+                            if (receivedReport[1] == Constants.USB_STATUS_IDLE)  // - odczytanie statusu
                             {
                                 _flagRead = true;
                             }
-                            if (receivedReport[1] == 0xEE)	//status: FALSE
+                            if (receivedReport[1] == Constants.USB_STATUS_FALSE)	//status: FALSE
                             {
                                 _receivedStatusNo++;
                                 _flagStatusFALSE = true;
                             }
-                            if (receivedReport[1] == 0xE0)  //status: TIMEOUT
+                            if (receivedReport[1] == Constants.USB_STATUS_TIMEOUT)  //status: TIMEOUT
                             {
                                 _receivedStatusNo++;
                                 _flagStatusTIMEOUT = true;
                             }
                         }
                         break;
-                    case 0x03:      //odczytane dane z pamięci
+                    case Constants.USB_RAPORT_NO_DATA:      //odczytane dane z pamięci
                         {
                             // The counter both drives the progress value and is the byte total for
                             // the speed figure.
@@ -545,7 +545,7 @@ namespace HID_DIAG
 
                             // Only payload bytes 1 to 32 are stored. The report-type byte is left
                             // out.
-                            for (int i = 1; i < 33; i++)
+                            for (int i = 1; i < Constants.MAX_PACKET_SIZE; i++)
                                 _receivedBuffer.Add(receivedReport[i]);
 
                             int bytesTransfered = 32 * _receivedDataReportsCounter;	//policz ile bajtów odczytano
@@ -568,7 +568,7 @@ namespace HID_DIAG
                                     // In a blank check, any byte other than 0xFF counts as
                                     // programmed. One such report is enough, so the scan stops at
                                     // the first hit.
-                                    for (int i = 1; i < 33; i++)
+                                    for (int i = 1; i < Constants.MAX_PACKET_SIZE; i++)
                                     {
                                         if (receivedReport[i] != 0xff)
                                         {
@@ -582,7 +582,7 @@ namespace HID_DIAG
                                     if (vppProblemDetected == 1)
                                     {
                                         //Sygnał - stop operations
-                                        _cmdH = 0XF5;
+                                        _cmdH = Constants.USB_CMDH_STOP_OPERATION;
                                         _cmdL = 0;
                                         USB_WriteCmd(_cmdH, _cmdL);
                                         vppProblemDetected++;
@@ -600,7 +600,7 @@ namespace HID_DIAG
                             _flagRead = true;                 //odczytuj dane
                         }
                         break;
-                    case 0x04:
+                    case Constants.USB_RAPORT_NO_FIRMWARE_VERSION:
                         {
                             // These fill the firmware bytes that DeviceConnectedEvent polls for.
                             _deviceHID._firmware[0] = receivedReport[1];	//Major Firmware Version
@@ -738,8 +738,8 @@ namespace HID_DIAG
             // The write command is followed by 0xB1, which opens the data stream. 0xB2 at the end
             // closes it.
             USB_WriteCmd(_cmdH, _cmdL);		//	AA + { dane + rozmiar pamięci w KB }
-            USB_WriteCmd(0xB1, 0x00);		//	B1 + 0
-            byte[] transmitReport = new byte[33];
+            USB_WriteCmd(Constants.USB_CMDH_SEND_MEM_BUFFER_START, 0x00);		//	B1 + 0
+            byte[] transmitReport = new byte[Constants.MAX_PACKET_SIZE];
             long i = 0, gora = 0;			// i-zegar
 
             long transferDataSteps;
@@ -760,7 +760,7 @@ namespace HID_DIAG
 
             // Type 0x03 marks a data report, the same type the device uses when it sends memory
             // data back.
-            transmitReport[0] = 0x03;				// 3 - wskazanie danych
+            transmitReport[0] = Constants.USB_RAPORT_NO_DATA;				// 3 - wskazanie danych
             for (gora = 0; gora < transferDataSteps; gora++)
             {
                 // Cancellation is checked before each report, so writing stops at a 32-byte
@@ -798,7 +798,7 @@ namespace HID_DIAG
                 _memoryProcessForm._labelStatusText = String.Format("Zapisywanie... ({0:0.0} kb/s)", kbps_operationSpeed);
             }
 
-            USB_WriteCmd(0xB2, 0x00);		// B2 + 0 - zakończono
+            USB_WriteCmd(Constants.USB_CMDH_SEND_MEM_BUFFER_STOP, 0x00);		// B2 + 0 - zakończono
 
             _memoryProcessForm._labelTitleText = "Zapisano [ 100% ]";
             _memoryProcessForm._labelStatusText = "Zapisano pamięć.";
@@ -964,8 +964,8 @@ namespace HID_DIAG
         {
             // Command report: byte 0 is 0x01, followed by the high and low command bytes. The rest
             // is zero and the length is always 33 bytes.
-            byte[] txBuff = new byte[33];
-            txBuff[0] = 0x01;
+            byte[] txBuff = new byte[Constants.MAX_PACKET_SIZE];
+            txBuff[0] = Constants.USB_RAPORT_NO_COMMAND;
             txBuff[1] = CMDH;
             txBuff[2] = CMDL;
             _deviceHID.WriteData(txBuff);
@@ -977,9 +977,9 @@ namespace HID_DIAG
         /// <param name="STATUS">Polecenie High byte</param>
         private void USB_WriteStatus(byte STATUS)
         {
-            byte[] txBuff = new byte[33];
+            byte[] txBuff = new byte[Constants.MAX_PACKET_SIZE];
             // Status report: byte 0 is 0x02, followed by one status byte.
-            txBuff[0] = 0x02;
+            txBuff[0] = Constants.USB_RAPORT_NO_STATUS;
             txBuff[1] = STATUS;
             _deviceHID.WriteData(txBuff);
         }
@@ -989,7 +989,7 @@ namespace HID_DIAG
         /// </summary>
         private void USB_ReqFirmwareVersion()
         {
-            _cmdH = 0XF3;
+            _cmdH = Constants.USB_CMDH_READ_FIRMWARE_VERSION;
             _cmdL = 0;
             USB_WriteCmd(_cmdH, _cmdL);
         }
@@ -999,13 +999,13 @@ namespace HID_DIAG
         /// </summary>
         private void USB_SetHardware()
         {
-            _cmdH = 0xF1;
+            _cmdH = Constants.USB_CMDH_SET_HARDWARE_VPP;
             // 0xF1 sets the supply voltage and 0xF2 sets the bus type. Each value is sent as the
             // byte value of its enum.
             _cmdL = (byte)_Vpp;
             USB_WriteCmd(_cmdH, _cmdL);
 
-            _cmdH = 0xF2;
+            _cmdH = Constants.USB_CMDH_SET_HARDWARE_BUS;
             _cmdL = (byte)_Bus;
             USB_WriteCmd(_cmdH, _cmdL);
         }
@@ -1017,11 +1017,11 @@ namespace HID_DIAG
         {
             // Zero for both turns the chip supply and bus off. This runs on connect and after
             // every finished memory job.
-            _cmdH = 0xF1;
+            _cmdH = Constants.USB_CMDH_SET_HARDWARE_VPP;
             _cmdL = 0;
             USB_WriteCmd(_cmdH, _cmdL);
 
-            _cmdH = 0xF2;
+            _cmdH = Constants.USB_CMDH_SET_HARDWARE_BUS;
             _cmdL = 0;
             USB_WriteCmd(_cmdH, _cmdL);
         }

@@ -514,7 +514,7 @@ namespace HID_DIAG
         /// </summary>
         private void JumpToBootLoader()
         {
-            _cmdH = 0xF4;       //cmdEnterUsbMode;
+            _cmdH = Constants.USB_CMDH_JUMP_TO_BOOTLOADER;       //cmdEnterUsbMode;
             _cmdL = 0;
             USB_WriteCmd(_cmdH, _cmdL);
         }
