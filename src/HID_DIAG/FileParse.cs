@@ -88,7 +88,7 @@ namespace HID_DIAG
                             case 0x02:
                                 // Type 02 sets a segment base: the value is multiplied by 16.
                                 zeroAddress = uint.Parse(textList[i].Substring(j + 9, length * 2), System.Globalization.NumberStyles.HexNumber);
-                                zeroAddress = (uint)(zeroAddress * 16);
+                                zeroAddress = zeroAddress * 16;
                                 length = 0x00;
                                 recordType = 0x00;
                             break;
@@ -97,7 +97,7 @@ namespace HID_DIAG
                                 // Type 04 sets the upper 16 address bits. For example,
                                 // :020000040001F9 gives 0x0001 * 65536 = 0x10000.
                                 zeroAddress = uint.Parse(textList[i].Substring(j + 9, length * 2), System.Globalization.NumberStyles.HexNumber);
-                                zeroAddress = (uint)(zeroAddress * 65536);
+                                zeroAddress = zeroAddress * 65536;
                                 
                                 length = 0x00;
                                 recordType = 0x00;
@@ -178,7 +178,7 @@ namespace HID_DIAG
                         }
                     break;
 
-                    case (byte)0x04:
+                    case 0x04:
                         tmpString += "02";
                         tmpString += "0000";
                         tmpString += "04";

@@ -324,9 +324,7 @@ namespace HID_DIAG
                 // sets _flagRead again, and without that the loop would only sleep.
                 if (_flagRead)
                 {
-                    bool readStatus = false;
-                    readStatus = _deviceHID.ReadData(receivedReport);
-                    if (readStatus == true)
+                    if (_deviceHID.ReadData(receivedReport))
                     {
                         _timeout = 0;
                         _flagRead = false;
@@ -1115,10 +1113,10 @@ namespace HID_DIAG
                 if (_memoryProcessForm != null)
                 {
                     _memoryProcessForm._progressBarVisible = true;
-                    _memoryProcessForm._progressBarValue = (byte)_memProgressWrite;
+                    _memoryProcessForm._progressBarValue = _memProgressWrite;
                 }
                 progressBar1.Enabled = true;
-                progressBar1.Value = (int)_memProgressWrite;
+                progressBar1.Value = _memProgressWrite;
             }
             else
             {
@@ -1135,7 +1133,7 @@ namespace HID_DIAG
                     _memoryProcessForm._progressBarColor = System.Drawing.Color.Green;
                 }
                 progressBar1.Enabled = true;
-                progressBar1.Value = (int)_memProgressRead;
+                progressBar1.Value = _memProgressRead;
             }
 
             if (_flagDataReadyToDisplay == true)

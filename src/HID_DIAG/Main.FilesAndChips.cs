@@ -324,7 +324,7 @@ namespace HID_DIAG
                             for (var i = 0; i < hexBox1.ByteProvider.Length; i++)
                                 byteArray[i] = hexBox1.ByteProvider.ReadByte(i);
 
-                            writer.Write(byteArray.ToArray());
+                            writer.Write(byteArray);
                         }
                     }
 
