@@ -299,9 +299,10 @@ namespace HID_DIAG
             // Every input report is 33 bytes: byte 0 is the report type and bytes 1 to 32 are the
             // payload. The same array is reused for every read.
             byte[] receivedReport = new byte[Constants.MAX_PACKET_SIZE];
-            // vppProblemDetected counts blank-check reports that contain a non-0xFF byte. It lives
-            // for the whole life of the thread and is reset only when a stopped blank check ends.
-            int vppProblemDetected = 0;
+            // programmedReportsFound counts blank-check reports that contain a non-0xFF byte. It
+            // lives for the whole life of the thread and is reset only when a stopped blank check
+            // ends.
+            int programmedReportsFound = 0;
             while (true)
             {
                 //nieprzerwany start wątku
@@ -457,7 +458,7 @@ namespace HID_DIAG
                                         if (_flagStopOperationInProgress)
                                         {
                                             _flagStopOperationInProgress = false;
-                                            vppProblemDetected = 0;
+                                            programmedReportsFound = 0;
                                             _memoryProcessForm._labelTitleText = "Test czystości - BŁĄD.";
                                             _memoryProcessForm._labelStatusText = "Pamięć posiada zapisane komórki.";
                                             _memoryProcessForm._buttonQuitEnabled = true;
@@ -570,20 +571,20 @@ namespace HID_DIAG
                                     {
                                         if (receivedReport[i] != 0xff)
                                         {
-                                            vppProblemDetected++;
+                                            programmedReportsFound++;
                                             break;
                                         }
                                     }
                                     // The stop is sent only on the first dirty report. The counter
                                     // then moves past 1, so later dirty reports do not send 0xF5
                                     // again.
-                                    if (vppProblemDetected == 1)
+                                    if (programmedReportsFound == 1)
                                     {
                                         //Sygnał - stop operations
                                         _cmdH = Constants.USB_CMDH_STOP_OPERATION;
                                         _cmdL = 0;
                                         USB_WriteCmd(_cmdH, _cmdL);
-                                        vppProblemDetected++;
+                                        programmedReportsFound++;
                                         _flagStopOperationInProgress = true;
                                     }
                                 }
@@ -621,7 +622,7 @@ namespace HID_DIAG
             if (!((bool)clear))
                 if (!MEM_CheckBuffor()) return;
 
-            int millisec_erase = 0;
+            int millisec_operation = 0;
             //Ogólna sekwencja: [operacje czyszczenia] -> zapisz -> [weryfikuj]
 
             if (((int)ktora_sekwencja == 1) || ((int)ktora_sekwencja == 2))
@@ -718,7 +719,7 @@ namespace HID_DIAG
                 }
                 _flagStop = true;                 //zatrzymaj timer
                 // The erase time is taken before the counter is reset for the write step.
-                millisec_erase = _timeCounter100ms * 100;	 // [ms]
+                millisec_operation = _timeCounter100ms * 100;	 // [ms]
                 _timeCounter100ms = 0;
                 // The pause lets the device finish the erase before the write command is sent.
                 System.Threading.Thread.Sleep(500);
@@ -785,11 +786,11 @@ namespace HID_DIAG
                 // This counts bytes already sent before the current report and is used for the
                 // kb/s figure.
                 int bajtow = 32 * (int)gora;
-                millisec_erase = _timeCounter100ms * 100;
+                millisec_operation = _timeCounter100ms * 100;
                 double kbps_operationSpeed = 0;
-                if (millisec_erase > 0)
+                if (millisec_operation > 0)
                 {
-                    kbps_operationSpeed = (((double)bajtow / millisec_erase) * 8); // [Kbit/s]
+                    kbps_operationSpeed = (((double)bajtow / millisec_operation) * 8); // [Kbit/s]
                 }
                 _statusText = String.Format("Zapisywanie... ({0:0.0} kb/s)", kbps_operationSpeed);
                 _memoryProcessForm._labelTitleText = "Zapisywanie [ " + _memoryProcessForm._progressBarValue + "% ]";
@@ -804,7 +805,7 @@ namespace HID_DIAG
 
             _memProgressWrite = 100;
             _flagStop = true;                 //zatrzymaj timer
-            millisec_erase = _timeCounter100ms * 100;	 // [ms]
+            millisec_operation = _timeCounter100ms * 100;	 // [ms]
             _timeCounter100ms = 0;
 
             if (((int)ktora_sekwencja == 1) || ((int)ktora_sekwencja == 3))

@@ -674,22 +674,22 @@ namespace HID_DIAG
             // The swapped copy is built in a new list and loaded in one step, so the hex box
             // content is never left half swapped. For example, 01 02 03 04 05 becomes 02 01 04 03
             // 05.
-            List<byte> lt = new List<byte>();
+            List<byte> swapped = new List<byte>();
             long i = 0;
             // The i + 1 bound stops the loop before a lone last byte, so an odd length never reads
             // past the end.
             for (i = 0; i + 1 < hexBox1.ByteProvider.Length; i += 2)
             {
-                lt.Add(hexBox1.ByteProvider.ReadByte(i + 1));
-                lt.Add(hexBox1.ByteProvider.ReadByte(i));
+                swapped.Add(hexBox1.ByteProvider.ReadByte(i + 1));
+                swapped.Add(hexBox1.ByteProvider.ReadByte(i));
             }
             // With an odd length the loop leaves i on the last index, and that byte is kept
             // unswapped at the end.
             if (i < hexBox1.ByteProvider.Length)
             {
-                lt.Add(hexBox1.ByteProvider.ReadByte(i));
+                swapped.Add(hexBox1.ByteProvider.ReadByte(i));
             }
-            LoadData(ref lt);
+            LoadData(ref swapped);
         }
 
         private void toolStripButton_memoryCheckErase_Click(object sender, EventArgs e)
