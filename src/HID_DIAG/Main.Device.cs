@@ -616,16 +616,16 @@ namespace HID_DIAG
         /// <summary>
         /// METODA WĄTKU: wejściowa metoda wątku Save
         /// </summary>
-        private void WriteDataAsyncInThread(object clear, object ktora_sekwencja)
+        private void WriteDataAsyncInThread(bool clear, int ktora_sekwencja)
         {
             if (!MEM_CheckSelected()) return;
-            if (!((bool)clear))
+            if (!clear)
                 if (!MEM_CheckBuffor()) return;
 
             int millisec_operation = 0;
             //Ogólna sekwencja: [operacje czyszczenia] -> zapisz -> [weryfikuj]
 
-            if (((int)ktora_sekwencja == 1) || ((int)ktora_sekwencja == 2))
+            if ((ktora_sekwencja == 1) || (ktora_sekwencja == 2))
             {
                 _memoryProcessForm._labelTitleText = "Czyszczenie pamięci...";
                 _memoryProcessForm._labelStatusText = "Czekaj";
@@ -774,7 +774,7 @@ namespace HID_DIAG
                 _memProgressWrite = (byte)((gora * 100) / transferDataSteps);
                 for (i = 0; i < 32; i++)
                 {
-                    if ((bool)clear)
+                    if (clear)
                         transmitReport[i + 1] = 0xFF;
                     else
                     if ((i + gora * 32) < hexBox1.ByteProvider.Length)
@@ -808,7 +808,7 @@ namespace HID_DIAG
             millisec_operation = _timeCounter100ms * 100;	 // [ms]
             _timeCounter100ms = 0;
 
-            if (((int)ktora_sekwencja == 1) || ((int)ktora_sekwencja == 3))
+            if ((ktora_sekwencja == 1) || (ktora_sekwencja == 3))
             {
                 // The pause lets the device finish writing before the read-back starts.
                 System.Threading.Thread.Sleep(800);
